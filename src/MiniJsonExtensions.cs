@@ -15,6 +15,13 @@ public static class MiniJsonExtensions
     private static readonly nint NativeMethodInfoPtr_toJson_Public_Static_String_Dictionary_2_String_Object_0;
     private static readonly nint NativeMethodInfoPtr_ArrayListFromJson_Public_Static_List_1_Object_String_0;
 
+    static MiniJsonExtensions()
+    {
+        IntPtr clazz = IL2CPP.GetIl2CppClass("UnityEngine.Purchasing.dll", "UnityEngine.Purchasing.MiniJSON", "MiniJsonExtensions");
+        NativeMethodInfoPtr_toJson_Public_Static_String_Dictionary_2_String_Object_0 = IL2CPP.GetIl2CppMethod(clazz, "toJson");
+        NativeMethodInfoPtr_ArrayListFromJson_Public_Static_List_1_Object_String_0 = IL2CPP.GetIl2CppMethod(clazz, "ArrayListFromJson");
+    }
+
     [CallerCount(5)]
     [CachedScanResults(RefRangeStart = 1096977, RefRangeEnd = 1096982, XrefRangeStart = 1096977, XrefRangeEnd = 1096982, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
     public static unsafe string toJson(this Il2CppSystem.Collections.Generic.Dictionary<string, Il2CppSystem.Object> obj)
