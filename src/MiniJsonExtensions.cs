@@ -49,9 +49,8 @@ public static class MiniJsonExtensions
         *ptr = IL2CPP.ManagedStringToIl2Cpp(json);
         IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ArrayListFromJson_Public_Static_List_1_Object_String_0, IntPtr.Zero, (void**)ptr, ref intPtr);
         Il2CppException.RaiseExceptionIfNecessary(intPtr);
-        IntPtr intPtr3 = intPtr2;
         // A zero pointer from the native call becomes null rather than a wrapper; otherwise the
         // pool returns a managed wrapper for the native list.
-        return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Collections.Generic.List<Il2CppSystem.Object>>(intPtr3);
+        return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Collections.Generic.List<Il2CppSystem.Object>>(intPtr2);
     }
 }
