@@ -26,31 +26,31 @@ public static class MiniJsonExtensions
     [CachedScanResults(RefRangeStart = 1096977, RefRangeEnd = 1096982, XrefRangeStart = 1096977, XrefRangeEnd = 1096982, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
     public static unsafe string toJson(this Il2CppSystem.Collections.Generic.Dictionary<string, Il2CppSystem.Object> obj)
     {
-        IntPtr intPtr = default(IntPtr);
+        IntPtr exception = default(IntPtr);
         // The native invoke takes an array of argument pointers; one slot holds the single
         // parameter, on the stack so nothing needs freeing.
-        IntPtr* ptr = stackalloc IntPtr[1];
-        *ptr = IL2CPP.Il2CppObjectBaseToPtr(obj);
+        IntPtr* args = stackalloc IntPtr[1];
+        *args = IL2CPP.Il2CppObjectBaseToPtr(obj);
         // Static method, so the instance pointer is zero; any native exception is written to
-        // intPtr.
-        IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_toJson_Public_Static_String_Dictionary_2_String_Object_0, IntPtr.Zero, (void**)ptr, ref intPtr);
+        // exception.
+        IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_toJson_Public_Static_String_Dictionary_2_String_Object_0, IntPtr.Zero, (void**)args, ref exception);
         // Must run before the result is read: a native exception leaves the returned pointer
         // meaningless, so it is turned into a managed throw here instead of converting garbage.
-        Il2CppException.RaiseExceptionIfNecessary(intPtr);
-        return IL2CPP.Il2CppStringToManaged(intPtr2);
+        Il2CppException.RaiseExceptionIfNecessary(exception);
+        return IL2CPP.Il2CppStringToManaged(result);
     }
 
     [CallerCount(2)]
     [CachedScanResults(RefRangeStart = 1097343, RefRangeEnd = 1097345, XrefRangeStart = 1097340, XrefRangeEnd = 1097343, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
     public static unsafe Il2CppSystem.Collections.Generic.List<Il2CppSystem.Object> ArrayListFromJson(this string json)
     {
-        IntPtr intPtr = default(IntPtr);
-        IntPtr* ptr = stackalloc IntPtr[1];
-        *ptr = IL2CPP.ManagedStringToIl2Cpp(json);
-        IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ArrayListFromJson_Public_Static_List_1_Object_String_0, IntPtr.Zero, (void**)ptr, ref intPtr);
-        Il2CppException.RaiseExceptionIfNecessary(intPtr);
+        IntPtr exception = default(IntPtr);
+        IntPtr* args = stackalloc IntPtr[1];
+        *args = IL2CPP.ManagedStringToIl2Cpp(json);
+        IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ArrayListFromJson_Public_Static_List_1_Object_String_0, IntPtr.Zero, (void**)args, ref exception);
+        Il2CppException.RaiseExceptionIfNecessary(exception);
         // A zero pointer from the native call becomes null rather than a wrapper; otherwise the
         // pool returns a managed wrapper for the native list.
-        return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Collections.Generic.List<Il2CppSystem.Object>>(intPtr2);
+        return (result == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Collections.Generic.List<Il2CppSystem.Object>>(result);
     }
 }
